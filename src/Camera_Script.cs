@@ -1,0 +1,94 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class Camera_Script : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+
+	}
+	public void first_function(){
+		WebCamDevice[] devices = WebCamTexture.devices;
+
+		if (devices.Length > 0)
+		{
+			bool flag = true;
+			// No break: if more than one front camera exists, every one is started and the last
+			// one stays on raw_img.
+			for (int i = 0; i < devices.Length; i++)
+			{
+				if (devices[i].isFrontFacing)
+				{
+					cam = new WebCamTexture(devices[i].name);
+					cam.Play ();
+					raw_img.texture = (Texture)cam;
+					flag = false;
+				}
+			}
+			// A back camera is used only when no front camera was found.
+			if (flag) {
+
+				for (int i = 0; i < devices.Length; i++)
+				{
+					if (!(devices[i].isFrontFacing))
+					{
+						cam = new WebCamTexture(devices[i].name);
+						cam.Play ();
+						raw_img.texture = (Texture)cam;
+						flag = false;
+					}
+				}
+			}
+		}
+	}
+	// Update is called once per frame
+	void Update () {
+		
+	}
+
+	public RawImage raw_img;
+	public WebCamTexture cam;
+	/// <summary>
+	/// False means the front camera is current, so the first toggle switches to the back camera.
+	/// </summary>
+	bool change_camera_flag;
+
+	public void change_camera(){
+		if (change_camera_flag == false) {
+			Debug.Log ("Back Camera");
+			change_camera_flag = true;
+			WebCamDevice[] devices = WebCamTexture.devices;
+			if (devices.Length > 0) {
+				for (int i = 0; i < devices.Length; i++)
+				{
+					if (!(devices[i].isFrontFacing))
+					{
+						// cam must already be set by first_function, otherwise Stop throws on
+						// null.
+						cam.Stop ();
+						cam = new WebCamTexture(devices[i].name);
+						cam.Play ();
+						raw_img.texture = (Texture)cam;
+					}
+				}
+			}
+		}else if (change_camera_flag == true) {
+			Debug.Log ("Front Camera");
+			change_camera_flag = false;
+			WebCamDevice[] devices = WebCamTexture.devices;
+			if (devices.Length > 0) {
+				for (int i = 0; i < devices.Length; i++)
+				{
+					if (devices[i].isFrontFacing)
+					{
+						cam.Stop ();
+						cam = new WebCamTexture(devices[i].name);
+						cam.Play ();
+						raw_img.texture = (Texture)cam;
+					}
+				}
+			}
+		}
+		
+	}
+}

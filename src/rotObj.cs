@@ -1,0 +1,25 @@
+using UnityEngine;
+
+public class rotObj : MonoBehaviour {
+	float speed_rpot = 20;
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+	}
+
+	/// <summary>
+	/// Drag handler: vertical mouse movement tilts the object around the world X axis, scaled by 20
+	/// degrees per unit of axis input.
+	/// </summary>
+	public void _onMouseDrag(){
+		float axisDoWSORight = Input.GetAxis ("Mouse Y") * speed_rpot * Mathf.Deg2Rad;
+		// This RotateAround overload takes an angle in radians, which is why the value is
+		// converted with Deg2Rad.
+		this.transform.RotateAround (Vector3.right, axisDoWSORight);
+		}
+}
