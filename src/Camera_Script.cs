@@ -13,8 +13,7 @@ public class Camera_Script : MonoBehaviour {
 		if (devices.Length > 0)
 		{
 			bool flag = true;
-			// No break: if more than one front camera exists, every one is started and the last
-			// one stays on raw_img.
+			// Only the first front camera found is started.
 			for (int i = 0; i < devices.Length; i++)
 			{
 				if (devices[i].isFrontFacing)
@@ -23,6 +22,7 @@ public class Camera_Script : MonoBehaviour {
 					cam.Play ();
 					raw_img.texture = (Texture)cam;
 					flag = false;
+					break;
 				}
 			}
 			// A back camera is used only when no front camera was found.
@@ -36,6 +36,7 @@ public class Camera_Script : MonoBehaviour {
 						cam.Play ();
 						raw_img.texture = (Texture)cam;
 						flag = false;
+						break;
 					}
 				}
 			}

@@ -93,6 +93,7 @@ public class Exercise : MonoBehaviour
             {
                 elnerex.sound_stop("gym_sound");
                 time_done = false;
+                is_running = is_cycling = false;
                 if (GameManager.Instance.exc_sel != 7 && GameManager.Instance.exc_sel != 8)
                 {
                     myScroolbar.SetActive(false);
@@ -191,6 +192,7 @@ public class Exercise : MonoBehaviour
 
     IEnumerator _appericiationUser()
     {
+        start_time = false;
         elnerex.sound_stop("gym_sound");
         window_1.SetActive(true);
         elnerex.particles_3();

@@ -12,7 +12,7 @@ public class Social_Media_Share : MonoBehaviour
     /// Text sent along with the image; it is set from other code.
     /// </summary>
     [HideInInspector] public string link = string.Empty;
-    [HideInInspector] public string destination = string.Empty;
+    [HideInInspector] public string destination = "screenshot.png";
 
     public void ShareBtnPress()
     {
@@ -28,9 +28,9 @@ public class Social_Media_Share : MonoBehaviour
         // Waits for the frame to finish rendering before the share starts.
         yield return new WaitForEndOfFrame();
 
-        // destination is combined again on every share, so it has to be reset to a bare file name
-        // before the next call.
-        destination = Path.Combine(Application.persistentDataPath, destination);
+        // A bare file name lands under persistentDataPath, where the share finds it.
+        ScreenCapture.CaptureScreenshot(destination);
+        string path = Path.Combine(Application.persistentDataPath, destination);
 
         if (!Application.isEditor)
         {
@@ -39,7 +39,7 @@ public class Social_Media_Share : MonoBehaviour
             intentObject.Call<AndroidJavaObject>("setAction", intentClass.GetStatic<string>("ACTION_SEND"));
 
             AndroidJavaClass uriClass = new AndroidJavaClass("android.net.Uri");
-            AndroidJavaObject uriObject = uriClass.CallStatic<AndroidJavaObject>("parse", "file://" + destination);
+            AndroidJavaObject uriObject = uriClass.CallStatic<AndroidJavaObject>("parse", "file://" + path);
 
             intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_STREAM"), uriObject);
             intentObject.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_TEXT"), link);
