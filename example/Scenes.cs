@@ -192,7 +192,7 @@ public static class Scenes
         spa.next_btn.transform.localPosition = new Vector3(8, -3, 0);
 
         // The soap: the bottle is dragged until ten pieces touch its collider.
-        spa.SOAPBOTTLE = Sprite("bottle13").Off<BoxCollider>().With<Drag1>();
+        spa.SOAPBOTTLE = Add("bottle13", x: -3, y: -2).With<SpriteRenderer>().Off<BoxCollider>().With<Drag1>();
         Add("bottleCollider", spa.SOAPBOTTLE).With<BoxCollider>().With<spacharacter_col_7>();
         Many("soap", 10, g => g.Off<SpriteRenderer>().With<BoxCollider>(), "soap");
         // The sponge, its bubbles and drops, and the dirt that they clear.

@@ -46,7 +46,7 @@ namespace UnityEngine
 
     public static class Time
     {
-        public static int frameCount { get; internal set; }
+        internal static int frameCount;
         // One frame is 1/60 s.
         public static float deltaTime => 1f / 60;
         internal static double now => frameCount / 60.0;
@@ -176,6 +176,7 @@ namespace UnityEngine
     {
     }
 
+    // The host makes these (stand-in's own constructors) as blank placeholders with a name.
     public class Sprite : Object
     {
     }
@@ -207,12 +208,12 @@ namespace UnityEngine
         public static WebCamDevice[] devices = new WebCamDevice[0];
         /// <summary>Stand-in's own: how many cameras are on.</summary>
         public static int playingCount;
-        public string deviceName { get; }
         public bool isPlaying { get; private set; }
 
+        // Named after its device.
         public WebCamTexture(string deviceName)
         {
-            this.deviceName = name = deviceName;
+            name = deviceName;
         }
 
         public void Play()

@@ -17,14 +17,14 @@ public class ExtrasTests : GameTest
     {
         var c = Cameras();
         Commands.Send("Camera", "first_function");
-        Assert.Equal("front camera", c.cam.deviceName);
+        Assert.Equal("front camera", c.cam.name);
         Assert.Same(c.cam, c.raw_img.texture);
         var front = c.cam;
         Commands.Send("Camera", "change_camera");
-        Assert.Equal("back camera", c.cam.deviceName);
+        Assert.Equal("back camera", c.cam.name);
         Assert.True(c.cam.isPlaying && !front.isPlaying);
         Commands.Send("Camera", "change_camera");
-        Assert.Equal("front camera", c.cam.deviceName);
+        Assert.Equal("front camera", c.cam.name);
         Assert.Equal(1, WebCamTexture.playingCount);
     }
 
@@ -35,11 +35,11 @@ public class ExtrasTests : GameTest
         WebCamTexture.devices = new[] { new WebCamDevice("front 1", true), new WebCamDevice("front 2", true), new WebCamDevice("back", false) };
         c.first_function();
         Assert.Equal(1, WebCamTexture.playingCount);
-        Assert.Equal("front 1", c.cam.deviceName);
+        Assert.Equal("front 1", c.cam.name);
         WebCamTexture.devices = new[] { new WebCamDevice("back 1", false), new WebCamDevice("back 2", false) };
         c.first_function();
         Assert.Equal(2, WebCamTexture.playingCount);
-        Assert.Equal("back 1", c.cam.deviceName);
+        Assert.Equal("back 1", c.cam.name);
     }
 
     static string Intent() => AndroidJavaObject.calls.LastOrDefault(call => call.Contains(".startActivity("));

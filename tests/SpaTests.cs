@@ -92,6 +92,16 @@ public class SpaTests : GameTest
         Touch("bottleCollider", "soap", 10, 10);
         Assert.True(Get<BoxCollider>("spunge").enabled);
         Assert.False(Commands.Trigger("bottleCollider", "soap (1)", "enter"));
+        Rub("spunge", "bubble", 67);
+        Seconds(1);
+        Assert.False(Get<BoxCollider>("sh_col").enabled);
+        Rub("spunge", "bubble", 68, 68);
+        Seconds(1);
+        Assert.True(Get<BoxCollider>("sh_col").enabled);
+        Rub("sh_col", "water_drop", 15);
+        Assert.False(Get<BoxCollider>("back_towel").enabled);
+        Rub("sh_col", "water_drop", 16, 16);
+        Assert.True(Get<BoxCollider>("back_towel").enabled);
 
         Send("bottleSelected", 3);
         Seconds(1.6f);
