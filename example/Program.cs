@@ -47,7 +47,7 @@ public static class Commands
                 default: Console.WriteLine("unknown command: " + w[0]); break;
             }
         }
-        catch (Exception e) when (e is FormatException || e is ArgumentException || e is ArgumentOutOfRangeException || e is InvalidOperationException)
+        catch (Exception e)
         {
             Console.WriteLine("bad command: " + line + " (" + e.Message + ")");
         }

@@ -81,6 +81,9 @@ public class MakeoverTests : GameTest
         ToAward();
         Seconds(1.7f);
         Assert.True(Get<BoxCollider>("Medal123").enabled);
+        var pulse = Find("Medal123").transform.localScale;
+        Seconds(0.2f);
+        Assert.NotEqual(pulse, Find("Medal123").transform.localScale);
         Send("_medalWear");
         var medal = Find("Medal123").transform.localScale;
         Seconds(0.3f);
