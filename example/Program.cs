@@ -85,15 +85,14 @@ public static class Commands
     public static bool Trigger(string name, string other, string phase)
     {
         GameObject a = Active(name), b = Active(other);
-        Collider ca = a.GetComponent<Collider>(), cb = b.GetComponent<Collider>();
-        if (ca == null || cb == null || !ca.enabled || !cb.enabled)
+        if (!ColliderOn(a) || !ColliderOn(b))
         {
             Console.WriteLine("no contact: " + name + " and " + other + " have no collider on");
             return false;
         }
         string message = "OnTrigger" + char.ToUpper(phase[0]) + phase.Substring(1);
-        a.SendMessage(message, cb, SendMessageOptions.DontRequireReceiver);
-        b.SendMessage(message, ca, SendMessageOptions.DontRequireReceiver);
+        a.SendMessage(message, b.GetComponent<Collider>(), SendMessageOptions.DontRequireReceiver);
+        b.SendMessage(message, a.GetComponent<Collider>(), SendMessageOptions.DontRequireReceiver);
         return true;
     }
 
@@ -102,8 +101,7 @@ public static class Commands
     public static void Drag(string name, float x, float y)
     {
         var g = Active(name);
-        var collider = g.GetComponent<Collider>();
-        if (collider == null || !collider.enabled)
+        if (!ColliderOn(g))
         {
             Console.WriteLine(name + " has no collider on to take the finger");
             return;
@@ -147,6 +145,13 @@ public static class Commands
         if (value is string s) return "\"" + s + "\"";
         if (value is System.Collections.ICollection list) return "[" + list.Count + "]";
         return value?.ToString() ?? "null";
+    }
+
+    // Only an object with its collider on takes touches and the finger.
+    static bool ColliderOn(GameObject g)
+    {
+        var collider = g.GetComponent<Collider>();
+        return collider != null && collider.enabled;
     }
 
     static GameObject Active(string name)

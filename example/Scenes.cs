@@ -91,6 +91,13 @@ public static class Scenes
         return Enumerable.Range(1, count).Select(i => make(Add(name + " (" + i + ")", parent, tag: tag))).ToArray();
     }
 
+    // Numbered buttons, locked, each with its lock image.
+    static (Button[], Image[]) Locked(string name, int count)
+    {
+        var buttons = Many(name, count, g => g.With<Button>(b => b.interactable = false));
+        return (buttons.Select(g => g.Get<Button>()).ToArray(), buttons.Select(g => Add("lock", g).With<Image>().Get<Image>()).ToArray());
+    }
+
     static Color Alpha(float a) => new Color(1, 1, 1, a);
 
     // What every scene of the game has: the camera, the voices, clicks and particles that elnerex
@@ -109,8 +116,7 @@ public static class Scenes
         Sounds("b.g63");
         var menu = s.AddComponent<mainMenu_1>();
         menu.b_bg = Sprite("b_bg");
-        menu.character = Sprite("character", null).With<Animator>();
-        menu.character.transform.localPosition = new Vector3(12, -2.93f, 0);
+        menu.character = Add("character", x: 12, y: -2.93f).With<SpriteRenderer>().With<Animator>();
         menu.title = Add("title", y: 8).With<SpriteRenderer>().Off<Animator>();
         menu.play_but = Add("play_but", y: -8).Off<tk2dButton>();
         menu.rate_us = Add("rate_us", y: -8).Off<tk2dButton>();
@@ -134,9 +140,7 @@ public static class Scenes
     static void LevelSelect()
     {
         var sel = Common().AddComponent<LevelSelection>();
-        var buttons = Many("level", Levels, g => g.With<Button>(b => b.interactable = false));
-        sel.levelbutton = buttons.Select(g => g.Get<Button>()).ToArray();
-        sel.images = buttons.Select(g => Add("lock", g).With<Image>().Get<Image>()).ToArray();
+        (sel.levelbutton, sel.images) = Locked("level", Levels);
         sel.level_zoro_button = Add("level (0)").With<Button>(b => b.interactable = false).Get<Button>();
         sel.bg = new AudioClip { name = "bg" };
     }
@@ -144,9 +148,7 @@ public static class Scenes
     static void ExercisePicker()
     {
         var pick = Common().AddComponent<excerxise_sel>();
-        var buttons = Many("exercise", Exercises, g => g.With<Button>(b => b.interactable = false));
-        pick.exc_sel_btns = buttons.Select(g => g.Get<Button>()).ToArray();
-        pick.exc_sel_imgs = buttons.Select(g => Add("lock", g).With<Image>().Get<Image>()).ToArray();
+        (pick.exc_sel_btns, pick.exc_sel_imgs) = Locked("exercise", Exercises);
     }
 
     static void ExerciseScene()
@@ -188,8 +190,7 @@ public static class Scenes
         Sprite("lip_0003_lip").With<Animator>();
         Add("PIMPLES").Off<Animator>();
         spa.b_bg = Sprite("b_bg");
-        spa.next_btn = Sprite("next_btn");
-        spa.next_btn.transform.localPosition = new Vector3(8, -3, 0);
+        spa.next_btn = Add("next_btn", x: 8, y: -3).With<SpriteRenderer>();
 
         // The soap: the bottle is dragged until ten pieces touch its collider.
         spa.SOAPBOTTLE = Add("bottle13", x: -3, y: -2).With<SpriteRenderer>().Off<BoxCollider>().With<Drag1>();

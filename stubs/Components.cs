@@ -141,11 +141,6 @@ namespace UnityEngine
             described = className;
         }
 
-        AndroidJavaObject(string described, bool result)
-        {
-            this.described = described;
-        }
-
         public T Call<T>(string methodName, params object[] args) => Result<T>(methodName, args);
         public void Call(string methodName, params object[] args) => Result<object>(methodName, args);
         public T CallStatic<T>(string methodName, params object[] args) => Result<T>(methodName, args);
@@ -159,7 +154,7 @@ namespace UnityEngine
             made.Add(call);
             calls.Add(described + "." + call);
             if (typeof(T) == typeof(string)) return (T)(object)(described + "." + member);
-            return typeof(T) == typeof(AndroidJavaObject) ? (T)(object)new AndroidJavaObject(described + "." + call, true) : default;
+            return typeof(T) == typeof(AndroidJavaObject) ? (T)(object)new AndroidJavaObject(described + "." + call) : default;
         }
 
         public override string ToString() => made.Count == 0 ? described : described + " {" + string.Join("; ", made) + "}";

@@ -57,9 +57,9 @@ public abstract class GameTest : IDisposable
     }
 
     // Rubs each numbered object, a physics step at a time, until its collider goes off.
-    protected static void Rub(string trigger, string name, int count, int from = 1)
+    protected static void Rub(string trigger, string name, int from, int to)
     {
-        for (int i = from; i <= count; i++)
+        for (int i = from; i <= to; i++)
             for (int n = 0; n < 50 && Get<BoxCollider>(name + " (" + i + ")").enabled; n++)
                 Commands.Trigger(trigger, name + " (" + i + ")", "stay");
     }

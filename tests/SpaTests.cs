@@ -9,9 +9,9 @@ public class SpaTests : GameTest
     static void ShowerAndTowel()
     {
         Seconds(1);
-        Rub("sh_col", "water_drop", 16);
+        Rub("sh_col", "water_drop", 1, 16);
         Assert.True(Get<BoxCollider>("back_towel").enabled);
-        Rub("back_towel", "water_drop", 16);
+        Rub("back_towel", "water_drop", 1, 16);
     }
 
     [Fact]
@@ -25,7 +25,7 @@ public class SpaTests : GameTest
         Touch("bottleCollider", "soap", 1, 10);
         Assert.Equal(start, Find("bottle13").transform.position);
         Assert.Null(Get<Drag1>("bottle13"));
-        Rub("spunge", "bubble", 68);
+        Rub("spunge", "bubble", 1, 68);
         ShowerAndTowel();
         Assert.True(Get<tk2dButton>("bottle").enabled);
 
@@ -92,13 +92,13 @@ public class SpaTests : GameTest
         Touch("bottleCollider", "soap", 10, 10);
         Assert.True(Get<BoxCollider>("spunge").enabled);
         Assert.False(Commands.Trigger("bottleCollider", "soap (1)", "enter"));
-        Rub("spunge", "bubble", 67);
+        Rub("spunge", "bubble", 1, 67);
         Seconds(1);
         Assert.False(Get<BoxCollider>("sh_col").enabled);
         Rub("spunge", "bubble", 68, 68);
         Seconds(1);
         Assert.True(Get<BoxCollider>("sh_col").enabled);
-        Rub("sh_col", "water_drop", 15);
+        Rub("sh_col", "water_drop", 1, 15);
         Assert.False(Get<BoxCollider>("back_towel").enabled);
         Rub("sh_col", "water_drop", 16, 16);
         Assert.True(Get<BoxCollider>("back_towel").enabled);
@@ -135,7 +135,7 @@ public class SpaTests : GameTest
         Seconds(2);
         Assert.False(Get<SpriteRenderer>("dark_circle").enabled);
         Assert.True(Get<BoxCollider>("streamer").enabled);
-        Rub("streamer", "water_drop", 16);
+        Rub("streamer", "water_drop", 1, 16);
         Assert.True(Get<BoxCollider>("back_towel").enabled);
     }
 
