@@ -150,6 +150,7 @@ namespace UnityEngine
     public class MonoBehaviour : Behaviour
     {
         internal bool awoken, started;
+        static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
         internal bool Live => this != null && gameObject.activeInHierarchy;
 
         public Coroutine StartCoroutine(IEnumerator routine)
@@ -163,8 +164,10 @@ namespace UnityEngine
         // result runs as a coroutine. An exception is printed and the game goes on, as in Unity.
         internal bool Message(string method, object value)
         {
-            var m = GetType().GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)
-                .FirstOrDefault(x => x.Name == method && x.GetParameters().Length <= 1);
+            var key = (GetType(), method);
+            if (!methods.TryGetValue(key, out var m))
+                methods[key] = m = GetType().GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)
+                    .FirstOrDefault(x => x.Name == method && x.GetParameters().Length <= 1);
             if (m == null) return false;
             var ps = m.GetParameters();
             try
