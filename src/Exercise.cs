@@ -64,6 +64,8 @@ public class Exercise : MonoBehaviour
             if (health_bar.fillAmount >= 1)
             {
                 is_running = false;
+                elnerex.animator_off("Character (4)");
+                elnerex.animator_off("lines");
                 black_screen.SetActive(true);
                 run_button.SetActive(false);
                 StartCoroutine(_appericiationUser());
@@ -99,7 +101,11 @@ public class Exercise : MonoBehaviour
                     myScroolbar.SetActive(false);
                 }
                 else if (GameManager.Instance.exc_sel == 7)
+                {
+                    elnerex.animator_off("Character (4)");
+                    elnerex.animator_off("lines");
                     run_button.SetActive(false);
+                }
                 else if (GameManager.Instance.exc_sel == 8)
                 {
 

@@ -119,7 +119,7 @@ public class dance_cahracter : MonoBehaviour
         view3.SetActive(false);
         dancses_btn_p2.SetActive(false);
         start_dance.SetActive(true);
-        dances_list[dance_count].SetActive(true);
+        dances_list[dance_count - 1].SetActive(true);
         elnerex.sound_stop("b.g63");
         elnerex.sound_play("lukk");
     }

@@ -17,7 +17,7 @@ public class DanceTests : GameTest
         Send("_changelights", 3);
         Send("_danceOpen");
         Assert.Equal(new[] { "dj 2", "floor 2" }, new[] { Get<SpriteRenderer>("club_dj").sprite.name, Get<SpriteRenderer>("club_floor").sprite.name });
-        Assert.True(d.lights[2].activeSelf && d.start_dance.activeSelf && d.dances_list[1].activeSelf);
+        Assert.True(d.lights[2].activeSelf && d.start_dance.activeSelf && d.dances_list[0].activeSelf && !d.dances_list[1].activeSelf);
         return d;
     }
 

@@ -54,7 +54,7 @@ public class ExerciseTests : GameTest
         Seconds(10);
         var ex = Script<Exercise>();
         Assert.True(ex.window_1.activeSelf);
-        Assert.False(ex.run_button.activeSelf);
+        Assert.False(ex.run_button.activeSelf || Get<Animator>("Character (4)").enabled || Get<Animator>("lines").enabled);
         Stars(2);
         string left = ex._Time.text;
         Seconds(60);
@@ -71,7 +71,7 @@ public class ExerciseTests : GameTest
         Seconds(10);
         var ex = Script<Exercise>();
         Assert.True(ex.window_2.activeSelf);
-        Assert.False(ex.window_1.activeSelf || ex.run_button.activeSelf);
+        Assert.False(ex.window_1.activeSelf || ex.run_button.activeSelf || Get<Animator>("Character (4)").enabled);
         Assert.True(ex.health_bar.fillAmount < 1);
     }
 
