@@ -64,8 +64,7 @@ public class Exercise : MonoBehaviour
             if (health_bar.fillAmount >= 1)
             {
                 is_running = false;
-                elnerex.animator_off("Character (4)");
-                elnerex.animator_off("lines");
+                _runningMachineStop();
                 black_screen.SetActive(true);
                 run_button.SetActive(false);
                 StartCoroutine(_appericiationUser());
@@ -102,8 +101,7 @@ public class Exercise : MonoBehaviour
                 }
                 else if (GameManager.Instance.exc_sel == 7)
                 {
-                    elnerex.animator_off("Character (4)");
-                    elnerex.animator_off("lines");
+                    _runningMachineStop();
                     run_button.SetActive(false);
                 }
                 else if (GameManager.Instance.exc_sel == 8)
