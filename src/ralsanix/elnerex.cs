@@ -31,9 +31,9 @@ namespace ralsanix
 		{
 			iTween.MoveTo (GameObject.Find (str).gameObject, iTween.Hash ("x", val_1, "y", val_2, "easetype", iTween.EaseType.linear,"time", t,"islocal",true));
 		}
-		public static void move(GameObject str, float val_1,float val_2, float t)
+		public static void move(GameObject obj, float val_1,float val_2, float t)
 		{
-			iTween.MoveTo (str.gameObject, iTween.Hash ("x", val_1, "y", val_2, "easetype", iTween.EaseType.linear,"time", t,"islocal",true));
+			iTween.MoveTo (obj, iTween.Hash ("x", val_1, "y", val_2, "easetype", iTween.EaseType.linear,"time", t,"islocal",true));
 		}
 
 
@@ -47,9 +47,9 @@ namespace ralsanix
 		{
 			iTween.MoveTo (GameObject.Find (str).gameObject, iTween.Hash ("x", val, "easetype", iTween.EaseType.linear, "time", t,"islocal",true));
 		}
-		public static void move_x(GameObject str, float val, float t)
+		public static void move_x(GameObject obj, float val, float t)
 		{
-			iTween.MoveTo (str.gameObject, iTween.Hash ("x", val, "easetype", iTween.EaseType.linear, "time", t,"islocal",true));
+			iTween.MoveTo (obj, iTween.Hash ("x", val, "easetype", iTween.EaseType.linear, "time", t,"islocal",true));
 		}
 
 
@@ -61,9 +61,9 @@ namespace ralsanix
 		{
 			iTween.MoveTo (GameObject.Find (str).gameObject, iTween.Hash ( "y", val, "easetype", iTween.EaseType.linear, "time", t));
 		}
-		public static void move_y(GameObject str, float val, float t)
+		public static void move_y(GameObject obj, float val, float t)
 		{
-			iTween.MoveTo (str.gameObject, iTween.Hash ( "y", val, "easetype", iTween.EaseType.linear, "time", t));
+			iTween.MoveTo (obj, iTween.Hash ( "y", val, "easetype", iTween.EaseType.linear, "time", t));
 		}
 
 
@@ -75,9 +75,9 @@ namespace ralsanix
 		{
 			iTween.RotateTo (GameObject.Find (str).gameObject, iTween.Hash ("z", val, "easetype", iTween.EaseType.linear, "time", t));
 		}
-		public static void rotate(GameObject str, float val, float t)
+		public static void rotate(GameObject obj, float val, float t)
 		{
-			iTween.RotateTo (str.gameObject, iTween.Hash ("z", val, "easetype", iTween.EaseType.linear, "time", t));
+			iTween.RotateTo (obj, iTween.Hash ("z", val, "easetype", iTween.EaseType.linear, "time", t));
 		}
 
 
@@ -89,9 +89,9 @@ namespace ralsanix
 		{
 			iTween.RotateBy (GameObject.Find (str).gameObject, iTween.Hash ("z", val, "easetype", iTween.EaseType.linear,"speed",700f,"looptype",iTween.LoopType.loop));
 		}
-		public static void rotate_by(GameObject str, float val)
+		public static void rotate_by(GameObject obj, float val)
 		{
-			iTween.RotateBy (str.gameObject, iTween.Hash ("z", val, "easetype", iTween.EaseType.linear,"speed",700f,"looptype",iTween.LoopType.loop));
+			iTween.RotateBy (obj, iTween.Hash ("z", val, "easetype", iTween.EaseType.linear,"speed",700f,"looptype",iTween.LoopType.loop));
 		}
 
 		/// <summary>
@@ -101,9 +101,9 @@ namespace ralsanix
 		{
 			iTween.RotateBy (GameObject.Find (str).gameObject, iTween.Hash ("z", val, "easetype", iTween.EaseType.linear,"speed",sp,"looptype",iTween.LoopType.loop));
 		}
-		public static void rotate_by_speed(GameObject str, float val,float sp)
+		public static void rotate_by_speed(GameObject obj, float val,float sp)
 		{
-			iTween.RotateBy (str.gameObject, iTween.Hash ("z", val, "easetype", iTween.EaseType.linear,"speed",sp,"looptype",iTween.LoopType.loop));
+			iTween.RotateBy (obj, iTween.Hash ("z", val, "easetype", iTween.EaseType.linear,"speed",sp,"looptype",iTween.LoopType.loop));
 		}
 
 
@@ -114,9 +114,9 @@ namespace ralsanix
 		{
 			iTween.ScaleTo(GameObject.Find (str).gameObject, iTween.Hash ("x", val_1, "y", val_2, "easetype", iTween.EaseType.linear,"time", t));
 		}
-		public static void scale(GameObject str, float val_1,float val_2, float t)
+		public static void scale(GameObject obj, float val_1,float val_2, float t)
 		{
-			iTween.ScaleTo(str.gameObject, iTween.Hash ("x", val_1, "y", val_2, "easetype", iTween.EaseType.linear,"time", t));
+			iTween.ScaleTo(obj, iTween.Hash ("x", val_1, "y", val_2, "easetype", iTween.EaseType.linear,"time", t));
 		}
 
 
@@ -124,18 +124,18 @@ namespace ralsanix
 		{
 			iTween.ScaleTo(GameObject.Find (str).gameObject, iTween.Hash ("x", val, "easetype", iTween.EaseType.linear,"time", t));
 		}
-		public static void scale_x(GameObject str, float val, float t)
+		public static void scale_x(GameObject obj, float val, float t)
 		{
-			iTween.ScaleTo(str.gameObject, iTween.Hash ("x", val, "easetype", iTween.EaseType.linear,"time", t));
+			iTween.ScaleTo(obj, iTween.Hash ("x", val, "easetype", iTween.EaseType.linear,"time", t));
 		}
 
 		public static void scale_y(string str, float val, float t)
 		{
 			iTween.ScaleTo(GameObject.Find (str).gameObject, iTween.Hash ("y", val, "easetype", iTween.EaseType.linear,"time", t));
 		}
-		public static void scale_y(GameObject str, float val, float t)
+		public static void scale_y(GameObject obj, float val, float t)
 		{
-			iTween.ScaleTo(str.gameObject, iTween.Hash ("y", val, "easetype", iTween.EaseType.linear,"time", t));
+			iTween.ScaleTo(obj, iTween.Hash ("y", val, "easetype", iTween.EaseType.linear,"time", t));
 		}
 
 
@@ -151,9 +151,9 @@ namespace ralsanix
 		{
 			iTween.ShakeScale(GameObject.Find (str).gameObject, iTween.Hash ("x", val_1, "y", val_2, "easetype", iTween.EaseType.linear,"time", t,"looptype",iTween.LoopType.loop));
 		}
-		public static void shake(GameObject str, float val_1,float val_2, float t)
+		public static void shake(GameObject obj, float val_1,float val_2, float t)
 		{
-			iTween.ShakeScale(str.gameObject, iTween.Hash ("x", val_1, "y", val_2, "easetype", iTween.EaseType.linear,"time", t,"looptype",iTween.LoopType.loop));
+			iTween.ShakeScale(obj, iTween.Hash ("x", val_1, "y", val_2, "easetype", iTween.EaseType.linear,"time", t,"looptype",iTween.LoopType.loop));
 		}
 
 
@@ -161,18 +161,18 @@ namespace ralsanix
 		{
 			iTween.ShakeScale(GameObject.Find (str).gameObject, iTween.Hash ("x", val, "easetype", iTween.EaseType.linear,"time", t,"looptype",iTween.LoopType.loop));
 		}
-		public static void shake_x(GameObject str, float val, float t)
+		public static void shake_x(GameObject obj, float val, float t)
 		{
-			iTween.ShakeScale(str.gameObject, iTween.Hash ("x", val, "easetype", iTween.EaseType.linear,"time", t,"looptype",iTween.LoopType.loop));
+			iTween.ShakeScale(obj, iTween.Hash ("x", val, "easetype", iTween.EaseType.linear,"time", t,"looptype",iTween.LoopType.loop));
 		}
 
 		public static void shake_y(string str, float val, float t)
 		{
 			iTween.ShakeScale(GameObject.Find (str).gameObject, iTween.Hash ("y", val, "easetype", iTween.EaseType.linear,"time", t,"looptype",iTween.LoopType.loop));
 		}
-		public static void shake_y(GameObject str, float val, float t)
+		public static void shake_y(GameObject obj, float val, float t)
 		{
-			iTween.ShakeScale(str.gameObject, iTween.Hash ("y", val, "easetype", iTween.EaseType.linear,"time", t,"looptype",iTween.LoopType.loop));
+			iTween.ShakeScale(obj, iTween.Hash ("y", val, "easetype", iTween.EaseType.linear,"time", t,"looptype",iTween.LoopType.loop));
 
 		}
 
@@ -180,9 +180,9 @@ namespace ralsanix
 		{
 			iTween.ShakeScale(GameObject.Find (str).gameObject, iTween.Hash ("z", val, "easetype", iTween.EaseType.linear,"time", t,"looptype",iTween.LoopType.loop));
 		}
-		public static void shake_z(GameObject str, float val, float t)
+		public static void shake_z(GameObject obj, float val, float t)
 		{
-			iTween.ShakeScale(str.gameObject, iTween.Hash ("z", val, "easetype", iTween.EaseType.linear,"time", t,"looptype",iTween.LoopType.loop));
+			iTween.ShakeScale(obj, iTween.Hash ("z", val, "easetype", iTween.EaseType.linear,"time", t,"looptype",iTween.LoopType.loop));
 
 		}
 
@@ -198,9 +198,9 @@ namespace ralsanix
 			GameObject.Find (str).gameObject.GetComponent<BoxCollider> ().enabled = true;
 
 		}
-		public static void col_on(GameObject str)
+		public static void col_on(GameObject obj)
 		{
-			str.gameObject.GetComponent<BoxCollider> ().enabled = true;
+			obj.GetComponent<BoxCollider> ().enabled = true;
 
 		}
 
@@ -215,11 +215,11 @@ namespace ralsanix
 
 		public static void col_off(string str)
 		{
-			GameObject.Find (str.ToString()).gameObject.GetComponent<BoxCollider> ().enabled = false;
+			GameObject.Find (str).gameObject.GetComponent<BoxCollider> ().enabled = false;
 		}
-		public static void col_off(GameObject str)
+		public static void col_off(GameObject obj)
 		{
-			str.gameObject.GetComponent<BoxCollider> ().enabled = false;
+			obj.GetComponent<BoxCollider> ().enabled = false;
 		}
 
 	
@@ -234,22 +234,22 @@ namespace ralsanix
 		/// </summary>
 		public static void but_off(string str)
 		{
-			GameObject.Find(str.ToString()).gameObject.GetComponent<tk2dButton>().enabled=false;
+			GameObject.Find(str).gameObject.GetComponent<tk2dButton>().enabled=false;
 		}
-		public static void but_off(GameObject str)
+		public static void but_off(GameObject obj)
 		{
-			str.gameObject.GetComponent<tk2dButton>().enabled=false;
+			obj.GetComponent<tk2dButton>().enabled=false;
 		}
 
 
 
 		public static void but_on(string str)
 		{
-			GameObject.Find(str.ToString()).gameObject.GetComponent<tk2dButton>().enabled=true;
+			GameObject.Find(str).gameObject.GetComponent<tk2dButton>().enabled=true;
 		}
-		public static void but_on(GameObject str)
+		public static void but_on(GameObject obj)
 		{
-			str.gameObject.GetComponent<tk2dButton>().enabled=true;
+			obj.GetComponent<tk2dButton>().enabled=true;
 		}
 
 
@@ -258,9 +258,9 @@ namespace ralsanix
 		{
 			GameObject.Find(str).gameObject.GetComponent<SpriteRenderer>().enabled=true;
 		}
-		public static void sprite_on(GameObject str)
+		public static void sprite_on(GameObject obj)
 		{
-			str.gameObject.GetComponent<SpriteRenderer>().enabled=true;
+			obj.GetComponent<SpriteRenderer>().enabled=true;
 		}
 
 
@@ -271,9 +271,9 @@ namespace ralsanix
 			GameObject.Find(str).gameObject.GetComponent<SpriteRenderer>().enabled=false;
 
 		}
-		public static void sprite_off(GameObject str)
+		public static void sprite_off(GameObject obj)
 		{
-			str.gameObject.GetComponent<SpriteRenderer>().enabled=false;
+			obj.GetComponent<SpriteRenderer>().enabled=false;
 		}
 
 	
@@ -283,22 +283,22 @@ namespace ralsanix
 		/// </summary>
 		public static void layer(string str,int n)
 		{
-			GameObject.Find(str.ToString()).gameObject.GetComponent<SpriteRenderer>().sortingOrder=n;
+			GameObject.Find(str).gameObject.GetComponent<SpriteRenderer>().sortingOrder=n;
 		}
-		public static void layer(GameObject str,int n)
+		public static void layer(GameObject obj,int n)
 		{
-			str.gameObject.GetComponent<SpriteRenderer>().sortingOrder=n;
+			obj.GetComponent<SpriteRenderer>().sortingOrder=n;
 		}
 
 
 
 		public static void animator_off(string str)
 		{
-			GameObject.Find(str.ToString()).gameObject.GetComponent<Animator>().enabled=false;
+			GameObject.Find(str).gameObject.GetComponent<Animator>().enabled=false;
 		}
-		public static void animator_off(GameObject str)
+		public static void animator_off(GameObject obj)
 		{
-			str.gameObject.GetComponent<Animator>().enabled=false;
+			obj.GetComponent<Animator>().enabled=false;
 		}
 
 
@@ -307,11 +307,11 @@ namespace ralsanix
 
 		public static void animator_on(string str)
 		{
-			GameObject.Find(str.ToString()).gameObject.GetComponent<Animator>().enabled=true;
+			GameObject.Find(str).gameObject.GetComponent<Animator>().enabled=true;
 		}
-		public static void animator_on(GameObject str)
+		public static void animator_on(GameObject obj)
 		{
-			str.gameObject.GetComponent<Animator>().enabled=true;
+			obj.GetComponent<Animator>().enabled=true;
 		}
 
 
@@ -445,10 +445,10 @@ namespace ralsanix
 			// Ping-pongs between the current scale and 0.8 every 0.5 seconds until it is stopped.
 			iTween.ScaleTo(GameObject.Find(str),iTween.Hash("x",0.8f,"y",0.8f,"easetype",iTween.EaseType.linear,"time",0.5f,"looptype",iTween.LoopType.pingPong));
 		}
-		public static void pop_up(GameObject str)
+		public static void pop_up(GameObject obj)
 		{
 
-			iTween.ScaleTo(str,iTween.Hash("x",0.8f,"y",0.8f,"easetype",iTween.EaseType.linear,"time",0.5f,"looptype",iTween.LoopType.pingPong));
+			iTween.ScaleTo(obj,iTween.Hash("x",0.8f,"y",0.8f,"easetype",iTween.EaseType.linear,"time",0.5f,"looptype",iTween.LoopType.pingPong));
 		}
 
 
@@ -459,10 +459,10 @@ namespace ralsanix
 			// is not explicitly stopped here.
 			iTween.ScaleTo(GameObject.Find(str),iTween.Hash("x",1f,"y",1f,"easetype",iTween.EaseType.linear,"time",0.1f));
 		}
-		public static void pop_Stop(GameObject str)
+		public static void pop_Stop(GameObject obj)
 		{
 
-			iTween.ScaleTo(str,iTween.Hash("x",1f,"y",1f,"easetype",iTween.EaseType.linear,"time",0.1f));
+			iTween.ScaleTo(obj,iTween.Hash("x",1f,"y",1f,"easetype",iTween.EaseType.linear,"time",0.1f));
 		}
 
 
@@ -474,7 +474,7 @@ namespace ralsanix
 		{
 			// Follows a path looked up by name in iTweenPath. An unknown name gives the tween no
 			// path.
-			iTween.MoveTo(obj.gameObject,iTween.Hash("path",iTweenPath.GetPath(path_name),"easetype",iTween.EaseType.linear,"time",t));
+			iTween.MoveTo(obj,iTween.Hash("path",iTweenPath.GetPath(path_name),"easetype",iTween.EaseType.linear,"time",t));
 		}
 		public static void move_path(string obj,string path_name,float t)
 		{
@@ -566,10 +566,10 @@ namespace ralsanix
 
 			iTween.ScaleTo(GameObject.Find(str),iTween.Hash("x",0.4f,"y",0.4f,"easetype",iTween.EaseType.linear,"time",0.5f,"looptype",iTween.LoopType.pingPong));
 		}
-		public static void pop_up_can(GameObject str)
+		public static void pop_up_can(GameObject obj)
 		{
 
-			iTween.ScaleTo(str,iTween.Hash("x",0.4f,"y",0.4f,"easetype",iTween.EaseType.linear,"time",0.5f,"looptype",iTween.LoopType.pingPong));
+			iTween.ScaleTo(obj,iTween.Hash("x",0.4f,"y",0.4f,"easetype",iTween.EaseType.linear,"time",0.5f,"looptype",iTween.LoopType.pingPong));
 		}
 
 
@@ -578,10 +578,10 @@ namespace ralsanix
 
 			iTween.ScaleTo(GameObject.Find(str),iTween.Hash("x",0.5f,"y",0.5f,"easetype",iTween.EaseType.linear,"time",0.1f));
 		}
-		public static void pop_Stop_can(GameObject str)
+		public static void pop_Stop_can(GameObject obj)
 		{
 
-			iTween.ScaleTo(str,iTween.Hash("x",0.5f,"y",0.5f,"easetype",iTween.EaseType.linear,"time",0.1f));
+			iTween.ScaleTo(obj,iTween.Hash("x",0.5f,"y",0.5f,"easetype",iTween.EaseType.linear,"time",0.1f));
 		}
 
 
@@ -598,18 +598,18 @@ namespace ralsanix
 		{
 			GameObject.Find(str).GetComponent<UnityEngine.UI.Button>().interactable=true;
 		}
-		public static void canvas_interratable(GameObject str)
+		public static void canvas_interratable(GameObject obj)
 		{
-			str.GetComponent<UnityEngine.UI.Button>().interactable=true;
+			obj.GetComponent<UnityEngine.UI.Button>().interactable=true;
 		}
 			
 		public static void canvas_non_interratable(string str)
 		{
 			GameObject.Find(str).GetComponent<UnityEngine.UI.Button>().interactable=false;
 		}
-		public static void canvas_non_interratable(GameObject str)
+		public static void canvas_non_interratable(GameObject obj)
 		{
-			str.GetComponent<UnityEngine.UI.Button>().interactable=false;
+			obj.GetComponent<UnityEngine.UI.Button>().interactable=false;
 		}
 
 
