@@ -20,7 +20,7 @@ public class Camera_Script : MonoBehaviour {
 				{
 					cam = new WebCamTexture(devices[i].name);
 					cam.Play ();
-					raw_img.texture = (Texture)cam;
+					raw_img.texture = cam;
 					flag = false;
 					break;
 				}
@@ -34,7 +34,7 @@ public class Camera_Script : MonoBehaviour {
 					{
 						cam = new WebCamTexture(devices[i].name);
 						cam.Play ();
-						raw_img.texture = (Texture)cam;
+						raw_img.texture = cam;
 						flag = false;
 						break;
 					}
@@ -69,7 +69,7 @@ public class Camera_Script : MonoBehaviour {
 						cam.Stop ();
 						cam = new WebCamTexture(devices[i].name);
 						cam.Play ();
-						raw_img.texture = (Texture)cam;
+						raw_img.texture = cam;
 					}
 				}
 			}
@@ -85,7 +85,7 @@ public class Camera_Script : MonoBehaviour {
 						cam.Stop ();
 						cam = new WebCamTexture(devices[i].name);
 						cam.Play ();
-						raw_img.texture = (Texture)cam;
+						raw_img.texture = cam;
 					}
 				}
 			}

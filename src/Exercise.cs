@@ -34,7 +34,7 @@ public class Exercise : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        Camera.main.GetComponent<Camera>().aspect = 1.5f;
+        Camera.main.aspect = 1.5f;
         DorbeVan.ShowAddBanner(DorbeVan.TeldetixAdPostion.BottomCenter);
         // whxih_shouldon, characters and animations are all indexed by exc_sel and must cover
         // every selectable exercise.
@@ -88,7 +88,7 @@ public class Exercise : MonoBehaviour
             if (runing_time >= 0)
             {
                 runing_time -= Time.deltaTime;
-                _Time.text = "" + runing_time.ToString("0");
+                _Time.text = runing_time.ToString("0");
             }
             else if (time_done)
             {

@@ -16,7 +16,7 @@ public class LevelSelection : MonoBehaviour
     }
     void Start()
     {
-        Camera.main.GetComponent<Camera>().aspect = 1.5f;
+        Camera.main.aspect = 1.5f;
         DorbeVan.ShowAddBanner(DorbeVan.TeldetixAdPostion.TopCenter);
         // GetInt returns 0 for a missing key, so a first run starts with one level unlocked.
         if (PlayerPrefs.GetInt("level") == 0)
@@ -30,7 +30,7 @@ public class LevelSelection : MonoBehaviour
         {
             Debug.Log("prefes value" + a);
             levelbutton[b].interactable = true;
-            images[b].GetComponent<Image>().enabled = false;
+            images[b].enabled = false;
         }
         level_zoro_button.interactable = true;
     }

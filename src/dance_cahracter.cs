@@ -27,7 +27,7 @@ public class dance_cahracter : MonoBehaviour
     void Start()
     {
         elnerex.sound_play("b.g63");
-        Camera.main.GetComponent<Camera>().aspect = 1.5f;
+        Camera.main.aspect = 1.5f;
         DorbeVan.ShowAddBanner(DorbeVan.TeldetixAdPostion.BottomCenter);
     }
 

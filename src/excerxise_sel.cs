@@ -19,7 +19,7 @@ public class excerxise_sel : MonoBehaviour
     }
     private void Start()
     {
-        Camera.main.GetComponent<Camera>().aspect = 1.5f;
+        Camera.main.aspect = 1.5f;
         DorbeVan.ShowAddBanner(DorbeVan.TeldetixAdPostion.TopCenter);
     }
     // Update is called once per frame

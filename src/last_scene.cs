@@ -14,7 +14,7 @@ public class last_scene : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        Camera.main.GetComponent<Camera>().aspect = 1.5f;
+        Camera.main.aspect = 1.5f;
         DorbeVan.ShowAddBanner(DorbeVan.TeldetixAdPostion.BottomRight);
         GameObject.Find("Empty").transform.parent = GameObject.Find("Main").transform;
         // Removes the BgSoundScript component from Empty; the object itself stays and is moved
@@ -51,10 +51,9 @@ public class last_scene : MonoBehaviour
     void first_fun()
     {
         elnerex.col_on("Medal123");
-        // "" + "x" is just the key "x". The ping-pong pulse keeps looping until iTween.Stop in
-        // _medalWear.
-        iTween.ScaleTo(GameObject.Find("Medal123").gameObject, iTween.Hash(""
-          + "x", 0.5f, "y", 0.5f,
+        // The ping-pong pulse keeps looping until iTween.Stop in _medalWear.
+        iTween.ScaleTo(GameObject.Find("Medal123").gameObject, iTween.Hash(
+          "x", 0.5f, "y", 0.5f,
           "easetype", iTween.EaseType.linear,
           "time", 0.5f,
           "looptype", iTween.LoopType.pingPong
@@ -66,8 +65,8 @@ public class last_scene : MonoBehaviour
         elnerex.amazing_u();
         for (int a = 1; a <= 3; a++)
             elnerex.sprite_on("b_" + a);
-        iTween.ScaleTo(GameObject.Find("tropy123").gameObject, iTween.Hash(""
-       + "x", 0.4f, "y", 0.4f,
+        iTween.ScaleTo(GameObject.Find("tropy123").gameObject, iTween.Hash(
+       "x", 0.4f, "y", 0.4f,
        "easetype", iTween.EaseType.linear,
        "time", 0.5f,
        "looptype", iTween.LoopType.pingPong
