@@ -12,7 +12,7 @@ public class Camera_Script : MonoBehaviour {
 
 		if (devices.Length > 0)
 		{
-			bool flag = true;
+			bool no_camera_started = true;
 			// Only the first front camera found is started.
 			for (int i = 0; i < devices.Length; i++)
 			{
@@ -21,12 +21,12 @@ public class Camera_Script : MonoBehaviour {
 					cam = new WebCamTexture(devices[i].name);
 					cam.Play ();
 					raw_img.texture = cam;
-					flag = false;
+					no_camera_started = false;
 					break;
 				}
 			}
 			// A back camera is used only when no front camera was found.
-			if (flag) {
+			if (no_camera_started) {
 
 				for (int i = 0; i < devices.Length; i++)
 				{
@@ -35,7 +35,7 @@ public class Camera_Script : MonoBehaviour {
 						cam = new WebCamTexture(devices[i].name);
 						cam.Play ();
 						raw_img.texture = cam;
-						flag = false;
+						no_camera_started = false;
 						break;
 					}
 				}

@@ -28,9 +28,9 @@ public class Exercise : MonoBehaviour
     /// time_done makes the time-out branch run only once.
     /// </summary>
     bool sound_play_now, time_done = true;
-    float speed_rpot = 20;
+    float rotation_speed = 20;
     public GameObject b_bg;
-    bool ch = true;
+    bool fading = true;
     // Start is called before the first frame update
     void Start()
     {
@@ -45,13 +45,13 @@ public class Exercise : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (ch)
+        if (fading)
         {
 
             b_bg.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, b_bg.GetComponent<SpriteRenderer>().color.a - 0.01f);
             if (b_bg.GetComponent<SpriteRenderer>().color.a <= 0)
             {
-                ch = false;
+                fading = false;
                 StartCoroutine(first_fun());
             }
         }

@@ -16,7 +16,7 @@ public class dance_cahracter : MonoBehaviour
     public GameObject view1, view2, view3, Floor_btn, dancses_btn, dancses_btn_p2, start_dance, dropthusCha, dropthusCha1;
     int prev_light;
     public GameObject b_bg;
-    bool ch = true;
+    bool fading = true;
 
     /// <summary>
     /// dance_count is the next move to unlock and starts at 1, so dances_list[0] is the pose before
@@ -34,7 +34,7 @@ public class dance_cahracter : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (ch)
+        if (fading)
         {
 
             // Alpha drops by 0.01 per frame, so a fully opaque cover clears in about 100 frames;
@@ -42,8 +42,8 @@ public class dance_cahracter : MonoBehaviour
             b_bg.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, b_bg.GetComponent<SpriteRenderer>().color.a - 0.01f);
             if (b_bg.GetComponent<SpriteRenderer>().color.a <= 0)
             {
-                // Clearing ch before starting the coroutine makes first_fun run only once.
-                ch = false;
+                // Clearing fading before starting the coroutine makes first_fun run only once.
+                fading = false;
                 StartCoroutine(first_fun());
             }
         }
@@ -72,24 +72,24 @@ public class dance_cahracter : MonoBehaviour
         Floor_btn.SetActive(true);
         elnerex.pop_up(Floor_btn);
     }
-    public void _changeFloor(int dj)
+    public void _changeFloor(int floor)
     {
         elnerex.particles_3();
         elnerex.good_job();
         // Floor and light buttons pass one-based values, so 1 selects element 0.
-        GameObject.Find("club_floor").GetComponent<SpriteRenderer>().sprite = floors[dj - 1];
+        GameObject.Find("club_floor").GetComponent<SpriteRenderer>().sprite = floors[floor - 1];
         dancses_btn.SetActive(true);
         elnerex.pop_up(dancses_btn);
     }
-    public void _changelights(int dj)
+    public void _changelights(int light)
     {
         elnerex.particles_3();
         elnerex.good_job();
         // prev_light starts at 0, so the first pick switches off lights[0]; only one light stays
         // on at a time.
         lights[prev_light].SetActive(false);
-        lights[dj - 1].SetActive(true);
-        prev_light = dj - 1;
+        lights[light - 1].SetActive(true);
+        prev_light = light - 1;
         dancses_btn_p2.SetActive(true);
         elnerex.pop_up(dancses_btn_p2);
     }

@@ -9,7 +9,7 @@ using UnityEngine.SceneManagement;
 public class last_scene : MonoBehaviour
 {
     public GameObject b_bg;
-    bool ch = true;
+    bool fading = true;
     int level_value = 0;
     // Start is called before the first frame update
     void Start()
@@ -26,14 +26,14 @@ public class last_scene : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (ch)
+        if (fading)
         {
 
             b_bg.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, b_bg.GetComponent<SpriteRenderer>().color.a - 0.01f);
             if (b_bg.GetComponent<SpriteRenderer>().color.a <= 0)
             {
-                ch = false;
-                // first_fun is a plain method, not a coroutine, and ch makes it run once.
+                fading = false;
+                // first_fun is a plain method, not a coroutine, and fading makes it run once.
                 first_fun();
             }
         }

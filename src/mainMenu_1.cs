@@ -21,7 +21,7 @@ public GameObject character;
 /// True while the backdrop is still fading; set false once so the intro coroutine starts only one
 /// time.
 /// </summary>
-bool ch = true;
+bool fading = true;
 private void Start()
 {
     
@@ -31,7 +31,7 @@ private void Start()
 
 void Update () {
 
-        if(ch)
+        if(fading)
         {
             // The fade is tied to frame rate: alpha drops 0.01 per frame, so going from 1 to 0
             // takes about 100 frames.
@@ -40,7 +40,7 @@ void Update () {
             // fade.
             if (b_bg.GetComponent<SpriteRenderer>().color.a <= 0)
             {
-                ch = false;
+                fading = false;
                 StartCoroutine(first_fun());
             }
         }

@@ -26,7 +26,7 @@ public class makeover : MonoBehaviour {
     public Sprite[] lipsticks;
 
     int which_grid;
-    bool ch = true;
+    bool fading = true;
     /// <summary>
     /// 12 is not a grid index, so the first selection always counts as a change, and the slide-out
     /// is skipped because 12 is above 7.
@@ -39,12 +39,12 @@ public class makeover : MonoBehaviour {
     }
 	
 	void Update () {
-        if (ch)
+        if (fading)
         {
             b_bg.GetComponent<SpriteRenderer>().color = new Color(1, 1, 1, b_bg.GetComponent<SpriteRenderer>().color.a - 0.01f);
             if (b_bg.GetComponent<SpriteRenderer>().color.a <= 0)
             {
-                ch = false;
+                fading = false;
                 StartCoroutine(first_fun());
             }
         }

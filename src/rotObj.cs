@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class rotObj : MonoBehaviour {
-	float speed_rpot = 20;
+	float rotation_speed = 20;
 	// Use this for initialization
 	void Start () {
 		
@@ -17,9 +17,9 @@ public class rotObj : MonoBehaviour {
 	/// degrees per unit of axis input.
 	/// </summary>
 	public void _onMouseDrag(){
-		float axisDoWSORight = Input.GetAxis ("Mouse Y") * speed_rpot * Mathf.Deg2Rad;
+		float angle = Input.GetAxis ("Mouse Y") * rotation_speed * Mathf.Deg2Rad;
 		// This RotateAround overload takes an angle in radians, which is why the value is
 		// converted with Deg2Rad.
-		this.transform.RotateAround (Vector3.right, axisDoWSORight);
+		this.transform.RotateAround (Vector3.right, angle);
 		}
 }

@@ -16,7 +16,7 @@ public class spacharacter_7 : MonoBehaviour
     public Sprite strawbery_face, lemon_mask_face, cry_lip, prev_lip, BACKTOWEL, towel;
     public Sprite[] facefruits;
     public Sprite new_chr;
-    private bool ch = true;
+    private bool fading = true;
     private void Start()
     {
         Camera.main.aspect = 1.5f;
@@ -25,7 +25,7 @@ public class spacharacter_7 : MonoBehaviour
 
     private void Update()
     {
-        if (ch)
+        if (fading)
         {
             // Alpha drops by 0.01 per frame, so the fade takes about 100 frames and its length
             // depends on frame rate.
@@ -34,7 +34,7 @@ public class spacharacter_7 : MonoBehaviour
             {
                 // Clearing the flag stops the fade after it reaches zero, so first_fun runs only
                 // once.
-                ch = false;
+                fading = false;
                 first_fun();
             }
         }
