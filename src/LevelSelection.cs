@@ -9,7 +9,7 @@ public class LevelSelection : MonoBehaviour
     public Button[] levelbutton;
     public Button level_zoro_button;
     public Image[] images;
-    public UnityEngine.AudioClip bg;
+    public AudioClip bg;
     void Awake()
     {
 
