@@ -94,7 +94,6 @@ public class Exercise : MonoBehaviour
             {
                 elnerex.sound_stop("gym_sound");
                 time_done = false;
-                is_running = is_cycling = false;
                 if (GameManager.Instance.exc_sel != 7 && GameManager.Instance.exc_sel != 8)
                 {
                     myScroolbar.SetActive(false);
@@ -108,6 +107,7 @@ public class Exercise : MonoBehaviour
                 {
 
                     elnerex.animator_off("Character (5)");
+                    is_cycling = false;
                     cycle_button.SetActive(false);
                 }
                 Debug.Log("yiou failed");
